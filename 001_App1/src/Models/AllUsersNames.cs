@@ -1,0 +1,8 @@
+namespace App1.Models
+{
+   public class AllUsersNames
+    {
+        public string Id { get; set; }
+        public string UserName { get; set; }
+    }
+}

@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using App1.Models;
+using App1.Provider;
+using DLToolkit.Forms.Controls;
+using Acr.UserDialogs;
+using App1.SignalR_Client;
+
+namespace App1.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class Searchpage : ContentPage 
+	{
+        
+        public IEnumerable<Jobs> collection ;
+        private readonly ServiceManager serviceManager = new ServiceManager();
+        private IList<Jobs> Items = new System.Collections.ObjectModel.ObservableCollection<Jobs>();
+        private int Timer;
+        private IEnumerable<Jobs> JobsOrijinal;
+        private bool NoFinish;
+        public Searchpage ()
+        {
+			InitializeComponent ();
+            SearchLable.IsVisible = false;
+
+            var C = new Jobs();
+           
+            myList.FlowUseAbsoluteLayoutInternally = true;
+            myList.FlowColumnCount = 2;
+            myList.FlowRowBackgroundColor = Color.White;
+            myList.FlowColumnExpand = FlowColumnExpand.Both;
+        }
+
+        private async void FlowListView_OnFlowItemTapped(object sender, ItemTappedEventArgs e)
+        {
+            var allitems = e.Item as Jobs;
+            await Navigation.PushAsync(new JobsDetailpage(allitems));
+
+        }
+
+        private void MyList_Refreshing(object sender, EventArgs e)
+        {
+            myList.IsRefreshing = false;
+        }
+
+        private void FlowListView_OnFlowItemAppearing(object sender, ItemVisibilityEventArgs e)
+        {
+            if (NoFinish == false && JobsOrijinal != null)
+            {
+                var JobsOrijinaltText = JobsOrijinal.ToArray();
+                bool Tam = false;
+                dynamic appearingRow = e.Item;
+                if (appearingRow != null)
+                {
+                    foreach (var item in appearingRow)
+                    {
+                        var number = JobsOrijinaltText[JobsOrijinaltText.Length - 1];
+
+                        if (item.Id == number.Id)
+                        {
+                            Tam = true;
+                        }
+
+                    }
+                }
+
+                if (Tam == true)
+                {
+
+                    GetSeracshData();
+                    JobsOrijinal.ToList().Clear();
+                }
+
+
+
+            }
+
+        }
+
+        public async void GetSeracshData()
+        {
+            myList.IsRefreshing = true;
+            var searchkey = Searchbar.Text;
+            var searchfilter = new Filtre();
+            searchfilter.Sehir = searchkey;
+            searchfilter.Place = Timer;
+
+            try
+            {
+               collection = await serviceManager.Search(searchfilter);
+                var counter = collection.ToArray().Length;
+                if (counter > 0)
+                {
+                    SearchLable.IsVisible = false;
+                    if (counter == 1)
+                    {
+
+                        #region
+
+                        var joblisttrue = collection.ToArray();
+
+                        if (joblisttrue[0].JobTitle == "Finish")
+                        {
+                            SearchLable.IsVisible = true;
+                        }
+                        else
+                        {
+                            foreach (var item in collection)
+                            {
+                                Items.Add(item);
+                            }
+
+                            myList.FlowItemsSource = Items.ToList();
+                            Timer = Timer + 15;
+                            if (counter < 15)
+                                NoFinish = true;
+                        }
+
+
+                        #endregion
+                    }
+                    else
+                    {
+                        JobsOrijinal = collection;
+                        if (collection != null)
+                        {
+                            foreach (var item in collection)
+                            {
+                                Items.Add(item);
+                            }
+                        }
+
+
+                        myList.FlowItemsSource = Items.ToList();
+                        Timer = Timer + 15;
+                        if (counter < 15)
+                            NoFinish = true;
+                    }
+
+                }
+                else
+                {
+                    SearchLable.IsVisible = true;
+                }
+            }
+            catch (Exception)
+            {
+                UserDialogs.Instance.ShowError("حصل خطأ غير متوقع",3500);
+            }
+            finally
+            {
+                myList.IsRefreshing = false;
+            }
+        }
+
+        protected override bool OnBackButtonPressed()
+        {
+            return false;
+
+        }
+        private async void Searchbar_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            Timer = 0;
+
+            try
+            {
+                NoFinish = false;
+                var key = Searchbar.Text;
+                if (key.Length > 2)
+                {
+                    Items.Clear();
+                    myList.FlowItemsSource = Items.ToList();
+                    GetSeracshData();
+                }
+
+            }
+            catch(Exception X)
+            {
+               X.ToString();
+               UserDialogs.Instance.ShowError("حصل خطأ غير متوقع",3500);
+                
+            }
+            finally
+            {
+                myList.IsRefreshing = false;
+            }
+        }
+    }
+
+}
