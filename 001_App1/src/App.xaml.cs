@@ -5,6 +5,7 @@
 using App1.Views;
 using DLToolkit.Forms.Controls;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 [assembly: XamlCompilation(XamlCompilationOptions.Compile)]
 

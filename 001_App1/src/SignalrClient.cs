@@ -34,7 +34,7 @@ namespace App1
 
         #endregion
 
-        private readonly string url = "https://chat-server.example";
+        private readonly string url = App1.Helpers.Settings.ChatServerUrl;
          private HubConnection Connection;
         private IHubProxy ChatHubProxy;
         /// <summary>

@@ -76,5 +76,25 @@ namespace App1.Helpers
             get => AppSettings.GetValueOrDefault(nameof(ConnectionKontrol), string.Empty);
             set => AppSettings.AddOrUpdateValue(nameof(ConnectionKontrol), value);
         }
+        public static string ServerUrl
+        {
+            get => AppSettings.GetValueOrDefault(nameof(ServerUrl), "https://jobboard.example/");
+            set => AppSettings.AddOrUpdateValue(nameof(ServerUrl), value);
+        }
+        public static string ChatServerUrl
+        {
+            get => AppSettings.GetValueOrDefault(nameof(ChatServerUrl), "https://chat-server.example");
+            set => AppSettings.AddOrUpdateValue(nameof(ChatServerUrl), value);
+        }
+        public static string JobsUploadUrl
+        {
+            get => AppSettings.GetValueOrDefault(nameof(JobsUploadUrl), "https://jobs-upload.example/");
+            set => AppSettings.AddOrUpdateValue(nameof(JobsUploadUrl), value);
+        }
+        public static string FilesUrl
+        {
+            get => AppSettings.GetValueOrDefault(nameof(FilesUrl), "https://files.example/");
+            set => AppSettings.AddOrUpdateValue(nameof(FilesUrl), value);
+        }
     }
 }

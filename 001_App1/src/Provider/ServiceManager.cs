@@ -14,7 +14,7 @@ namespace App1.Provider
     class ServiceManager
     {
 
-        public string Url = "https://jobboard.example/";
+        public string Url = Settings.ServerUrl;
 
         public async Task<HttpClient> GetClient()
         {

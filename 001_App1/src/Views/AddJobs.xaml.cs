@@ -39,7 +39,7 @@ namespace App1.Views
             try
             {
                 IsBusy = true;
-                MyCateGoyresName[] allProducts = await serviceManager.GetCategorys();
+                var allProducts = await serviceManager.GetCategorys();
                 AllCategorys = allProducts.ToArray();
                 foreach (var item in AllCategorys)
                 {
@@ -149,12 +149,12 @@ namespace App1.Views
 
 
                 var httpClient = new HttpClient();
-                var uploadServiceBaseAddress = "https://jobs-upload.example/api/Files/UploadJobs";
+                var uploadServiceBaseAddress = Settings.JobsUploadUrl + "api/Files/UploadJobs";
                 var httpResponseMessage = await httpClient.PostAsync(uploadServiceBaseAddress, content);
 
                 var result = await httpResponseMessage.Content.ReadAsStringAsync();
 
-                var newuri = "https://jobs-upload.example/UploadsJobs/" + newname;
+                var newuri = Settings.JobsUploadUrl + "UploadsJobs/" + newname;
 
                 if (result == "\"1\"")
                 {

@@ -1,6 +1,5 @@
 using App1.Models;
 using App1.Provider;
-using App1.Zoom;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -95,11 +95,11 @@ namespace App1.Views
                 MultipartFormDataContent form = new MultipartFormDataContent();
                 form.Add(new StreamContent(_mediaFile.GetStream()),"\"file\"", "\"" + newname + "\"");
                 var httpClient = new HttpClient();
-                string UploadUrl = "https://files.example/api/Files/Upload";
+                string UploadUrl = Settings.FilesUrl + "api/Files/Upload";
                 var uploadResponse = await
                     httpClient.PostAsync(UploadUrl, form);
                 string resultString = await uploadResponse.Content.ReadAsStringAsync();
-                var RFile = "https://files.example/UploadsUser/" + newname;
+                var RFile = Settings.FilesUrl + "UploadsUser/" + newname;
                 FileImage.TextColor = Color.Green;
                 var f = new Filtre();
                 f.Sehir = RFile;

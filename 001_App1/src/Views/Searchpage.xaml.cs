@@ -7,7 +7,6 @@ using App1.Models;
 using App1.Provider;
 using DLToolkit.Forms.Controls;
 using Acr.UserDialogs;
-using App1.SignalR_Client;
 
 namespace App1.Views
 {

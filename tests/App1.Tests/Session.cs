@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+using HeadlessHost;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace App1.Tests
+{
+    /// <summary>One run of the app in the headless host, as the host's program joins it.</summary>
+    class Session
+    {
+        readonly StringWriter output = new StringWriter();
+
+        [ModuleInitializer]
+        internal static void KeepSettingsAndPicturesApart()
+        {
+            var home = Path.Combine(Path.GetTempPath(), "App1.Tests." + Environment.ProcessId);
+            Directory.CreateDirectory(home);
+            Environment.SetEnvironmentVariable("HOME", home);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
+        }
+
+        public Host Host { get; }
+
+        Session(string server)
+        {
+            Console.SetOut(output);
+            Host = new Host(server);
+        }
+
+        /// <summary>Runs a test on the main loop, with the app started against server.</summary>
+        public static void Run(string server, Func<Session, Task> test) =>
+            MainLoop.Run(() => test(new Session(server)));
+
+        public string Screen => Host.Show();
+        public string Output => output.ToString();
+
+        public string Do(string command) => Host.Execute(command);
+
+        /// <summary>Waits for the app to reach a state; a bound only against hanging forever.</summary>
+        public async Task Until(Func<Session, bool> reached, string what)
+        {
+            for (var i = 0; i < 1200 && !reached(this); i++)
+                await Task.Delay(50);
+            Assert.True(reached(this), $"never reached: {what}\n--- screen\n{Screen}\n--- output\n{Output}");
+        }
+
+        public Task Shows(string text) => Until(s => s.Screen.Contains(text), "screen shows " + text);
+        public Task Says(string text) => Until(s => s.Output.Contains(text), "output says " + text);
+    }
+}
