@@ -32,9 +32,20 @@ namespace App1.Tests
             Host = new Host(server);
         }
 
-        /// <summary>Runs a test on the main loop, with the app started against server.</summary>
-        public static void Run(string server, Func<Session, Task> test) =>
+        /// <summary>Runs a test on the main loop, the app started against a new server stand-in.</summary>
+        public static void Run(Func<Session, Task> test)
+        {
+            using var server = new Server();
+            Run(server.Url, test);
+        }
+
+        /// <summary>Runs a test on the main loop, the app started against server (null: none).</summary>
+        public static void Run(string server, Func<Session, Task> test)
+        {
+            var settings = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "App1.settings.json");
+            File.Delete(settings);
             MainLoop.Run(() => test(new Session(server)));
+        }
 
         public string Screen => Host.Show();
         public string Output => output.ToString();

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xunit;
@@ -7,16 +8,33 @@ namespace App1.Tests
     public class StartTests
     {
         [Fact]
-        public void Start_shows_Mainsayfa_in_a_deep_pink_navigation_page_and_clears_LoginCase()
+        public void Start_shows_Mainsayfa_with_the_servers_categories_the_cities_and_the_first_15_jobs()
         {
             App1.Helpers.Settings.LoginCase = true;
-            Session.Run(null, async app =>
+            Session.Run(async app =>
             {
                 var navigation = Assert.IsType<NavigationPage>(app.Host.App.MainPage);
                 Assert.Equal(Color.DeepPink, navigation.BarBackgroundColor);
-                Assert.IsType<Views.Mainsayfa>(navigation.CurrentPage);
+                var main = Assert.IsType<Views.Mainsayfa>(navigation.CurrentPage);
                 Assert.False(App1.Helpers.Settings.LoginCase);
-                await app.Shows("تصفية");
+                await app.Shows("مطلوب محاسب");
+                Assert.Equal(new[] { "جميع الاصناف", "سيارات", "عقارات", "الكترونيات", "وظائف" },
+                    main.FindByName<Picker>("Categorypickar").Items);
+                Assert.Equal(15, main.FindByName<Picker>("Citypickar").Items.Count);
+                Assert.Equal(8, app.Screen.Split('\n').Count(line => line.StartsWith("* ")));
+                Assert.DoesNotContain("هاتف سامسونج", app.Screen);
+            });
+        }
+
+        [Fact]
+        public void The_last_row_appearing_appends_the_next_page()
+        {
+            Session.Run(async app =>
+            {
+                await app.Shows("مطلوب محاسب");
+                app.Do("scroll");
+                await app.Shows("سيارة كيا للبيع");
+                Assert.Equal(9, app.Screen.Split('\n').Count(line => line.StartsWith("* ")));
             });
         }
 
