@@ -140,7 +140,7 @@ namespace JobBoardServer
             var errors = new List<string>();
             if (string.IsNullOrWhiteSpace(name) || Store.UserNamed(name) != null)
                 errors.Add("UserName is taken");
-            if (email == null || !Regex.IsMatch(email, @"^[^@\s]+@[^@\s]+\.[^@\s]+$") ||
+            if (email == null || !Regex.IsMatch(email, @"^[^@\s]+@[^@\s]+$") ||
                 Store.Users.Any(u => string.Equals(u.Email, email, StringComparison.OrdinalIgnoreCase)))
                 errors.Add("Email is not valid or is taken");
             if (password == null || password.Length < 6 || password != (string)model["ConfirmPassword"])

@@ -60,6 +60,22 @@ namespace App1.Tests
             Assert.True(reached(this), $"never reached: {what}\n--- screen\n{Screen}\n--- output\n{Output}");
         }
 
+        /// <summary>Saves an account, as after an earlier login or registration.</summary>
+        public static void SavedAccount(string user, string password)
+        {
+            App1.Helpers.Settings.Username = user;
+            App1.Helpers.Settings.Password = password;
+        }
+
+        /// <summary>Taps a job's card on the main page and waits for its details.</summary>
+        public async Task OpenJob(string title)
+        {
+            await Shows(title);
+            Do("tap " + title);
+            await Says("page: JobsDetailpage");
+            await Shows(title);
+        }
+
         public Task Shows(string text) => Until(s => s.Screen.Contains(text), "screen shows " + text);
         public Task Says(string text) => Until(s => s.Output.Contains(text), "output says " + text);
     }

@@ -119,6 +119,7 @@ namespace App1.Views
                 if (Result.ToArray().Length > 0)
                 {
                     CommentsListView.IsVisible = true;
+                    Yorumelistesi.IsVisible = true;
                     lstYorums.IsRefreshing = false;
                     lstYorums.BindingContext = Result;
 
@@ -129,6 +130,7 @@ namespace App1.Views
                     YorumsCase.Text = "لم يتم اضافة تعليقات من قبل!";
                     lstYorums.IsRefreshing = false;
                     Yorumelistesi.IsVisible = false;
+                    CommentsListView.IsVisible = true;
                 }
 
             }
@@ -160,7 +162,7 @@ namespace App1.Views
                     MyComment.Tarih = DateTime.Now;
                     if (CheckLogin)
                     {
-                        await serviceManager.Addyorums(MyComment, accessToken);
+                        await serviceManager.Addyorums(MyComment, Settings.AccessToken);
                         UserDialogs.Instance.ShowSuccess("تمت الاضافة بنجاح", 3500);
                         await PopupNavigation.Instance.PopAsync();
                         LoadData();
@@ -307,19 +309,12 @@ namespace App1.Views
 
         private void Arama_Tapped(object sender, EventArgs e)
         {
-            string[] Islem4 = Regex.Split(iletisim, @"\D+");
+            string[] Islem4 = Regex.Split(iletisim, @"\D+").Where(x => x != "").ToArray();
             try
             {
                 if (Islem4 != null)
                 {
-                    Device.OpenUri(new Uri("tel:" + Convert.ToInt32(Islem4[1])));
-                }
-            }
-            catch
-            {
-                try
-                {
-                    var changinnumber = Islem4[1].Replace("٠", "0");
+                    var changinnumber = Islem4[0].Replace("٠", "0");
                     changinnumber = changinnumber.Replace("١", "1");
                     changinnumber = changinnumber.Replace("٢", "2");
                     changinnumber = changinnumber.Replace("٣", "3");
@@ -330,12 +325,11 @@ namespace App1.Views
                     changinnumber = changinnumber.Replace("٨", "8");
                     changinnumber = changinnumber.Replace("٩", "9");
 
-                    Device.OpenUri(new Uri("tel:" + Convert.ToInt32(changinnumber)));
+                    Device.OpenUri(new Uri("tel:" + changinnumber));
                 }
-                catch
-                {
-
-                }
+            }
+            catch
+            {
             }
         }
         private void ShowYorums_Tapped(object sender, EventArgs e)

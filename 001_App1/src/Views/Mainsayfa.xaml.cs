@@ -196,6 +196,7 @@ namespace App1.Views
                     Filtre = false;
                     filtreTakera = 0;
                     NoFinishFiltre = false;
+                    NoFinish = false;
                     await LoadJobs();
                     return;
                 }
@@ -205,6 +206,7 @@ namespace App1.Views
                     Filtre = false;
                     filtreTakera = 0;
                     NoFinishFiltre = false;
+                    NoFinish = false;
                     await LoadJobs();
                     return;
 
@@ -214,12 +216,12 @@ namespace App1.Views
                 Filtre = true;
                 if (filtre.CategoryId=="")
                 {
-                    filtre.CategoryId = "جميع الاصناف";
+                    Helpers.Settings.Category = filtre.CategoryId = "جميع الاصناف";
 
                 }
                 if (filtre.Sehir=="")
                 {
-                    filtre.Sehir = "جميع المحافظات";
+                    Helpers.Settings.City = filtre.Sehir = "جميع المحافظات";
                 }
 
                 filtreTakera = 0;
