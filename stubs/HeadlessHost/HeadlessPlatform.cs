@@ -49,7 +49,7 @@ namespace HeadlessHost
         public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) =>
             new HttpClient().GetStreamAsync(uri, cancellationToken);
 
-        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+        public IIsolatedStorageFile GetUserStoreForApplication() => new Store();
 
         public void OpenUriAction(Uri uri) => Console.WriteLine("open: " + uri.OriginalString);
 
@@ -69,6 +69,29 @@ namespace HeadlessHost
         }
 
         public IResourceDictionary GetSystemResources() => new ResourceDictionary();
+
+        /// <summary>The app's own storage (Forms keeps its image cache there): a folder of this machine.</summary>
+        class Store : IIsolatedStorageFile
+        {
+            static readonly string root = Path.Combine(Path.GetTempPath(), "HeadlessHost-store");
+
+            static string Full(string path) => Path.Combine(root, path);
+
+            public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Full(path)));
+
+            public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Full(path)));
+
+            public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(Full(path)));
+
+            public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) =>
+                Task.FromResult(new DateTimeOffset(File.GetLastWriteTimeUtc(Full(path))));
+
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) =>
+                Task.FromResult<Stream>(File.Open(Full(path), mode, access));
+
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) =>
+                Task.FromResult<Stream>(File.Open(Full(path), mode, access, share));
+        }
 
         /// <summary>Drives animations from a timer, on the main loop.</summary>
         class LoopTicker : Ticker

@@ -1,5 +1,4 @@
 using System;
-using System.Net.Http;
 using System.Threading.Tasks;
 using App1.Models;
 using Xamarin.Forms;
@@ -90,16 +89,14 @@ namespace App1.Tests
         [Fact]
         public void The_messenger_frame_opens_a_chat_with_the_poster_and_both_list_each_other()
         {
-            using var server = new Server();
-            Session.Run(server.Url, async app =>
+            Session.Run(async app =>
             {
                 Session.SavedAccount("ali", "ali-pass1");
                 await app.OpenJob("مكتب للايجار");
                 app.Do("tap Facebook_Messenger");
                 await app.Says("page: ChatMessagePgae");
                 Assert.Contains("nur", app.Screen);
-                var chats = await new HttpClient().PostAsync(server.Url + "api/Search/ChatGetMyUsers/nur", null);
-                Assert.Contains("\"MyUsersForme\":\"ali\"", await chats.Content.ReadAsStringAsync());
+                Assert.Contains("\"MyUsersForme\":\"ali\"", await app.Post("api/Search/ChatGetMyUsers/nur", null));
             });
         }
 

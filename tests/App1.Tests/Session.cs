@@ -26,8 +26,11 @@ namespace App1.Tests
 
         public Host Host { get; }
 
+        public string ServerUrl { get; }
+
         Session(string server)
         {
+            ServerUrl = server;
             Console.SetOut(output);
             Host = new Host(server);
         }
@@ -65,6 +68,23 @@ namespace App1.Tests
         {
             App1.Helpers.Settings.Username = user;
             App1.Helpers.Settings.Password = password;
+        }
+
+        /// <summary>Puts a photo in the gallery (the Pictures folder); returns its bytes.</summary>
+        public static byte[] Photo()
+        {
+            var gallery = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures, Environment.SpecialFolderOption.Create);
+            var bytes = Guid.NewGuid().ToByteArray();
+            File.WriteAllBytes(Path.Combine(gallery, "photo.jpg"), bytes);
+            return bytes;
+        }
+
+        /// <summary>Calls the server directly, to set up or check what a test needs.</summary>
+        public async Task<string> Post(string path, string json)
+        {
+            var reply = await new System.Net.Http.HttpClient().PostAsync(ServerUrl + path,
+                new System.Net.Http.StringContent(json ?? "", System.Text.Encoding.UTF8, "application/json"));
+            return await reply.Content.ReadAsStringAsync();
         }
 
         /// <summary>Taps a job's card on the main page and waits for its details.</summary>

@@ -111,7 +111,7 @@ namespace App1.Provider
             return ((JObject)JsonConvert.DeserializeObject<dynamic>(responseString)).Value<string>("access_token");
         }
         // *** Kulanıcının Jobs u web servise yollar
-        public async Task<object>AddJobs(Jobs model, string accessToken)
+        public async Task<string>AddJobs(Jobs model, string accessToken)
         {
             HttpClient Client = await GetClient();
             Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", accessToken);
@@ -343,7 +343,7 @@ namespace App1.Provider
             HttpClient Client = await GetClient();
             Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", accessToken);
             var response = await Client.PostAsync(Url + $"api/Profile/Profileimage", new StringContent(JsonConvert.SerializeObject(model), Encoding.UTF8, "application/json"));
-            string url = (response.ToString());
+            string url = JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
             return url;
         }
     }

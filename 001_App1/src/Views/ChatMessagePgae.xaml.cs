@@ -127,13 +127,13 @@ namespace App1.Views
             }
         }
 
-        public void ImageButton_Clicked(object sender, EventArgs e)
+        public async void ImageButton_Clicked(object sender, EventArgs e)
         {
             try
             {
                 var message = messagetxt.Text;
                 var userName = Settings.Username;
-                var result = Client.SendMessage(message, userName, Taker);
+                var result = await Client.SendMessage(message, userName, Taker);
                 if (result.ToString() == "NO")
                 {
                     DisplayAlert("خطأ", "حصل خطأ غير متوقع يرجى المحاولة مرة اخرى ", "تمام");

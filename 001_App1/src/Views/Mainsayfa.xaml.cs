@@ -50,6 +50,9 @@ namespace App1.Views
                 Takers = 0;
                 LoadJobs();
             });
+            MessagingCenter.Subscribe<string>(this, "OpenChat", (expense) => {
+                Navigation.PushAsync(new ChatUsersPage());
+            });
             myList.FlowUseAbsoluteLayoutInternally = true;
             myList.FlowColumnCount = 2;
             myList.FlowRowBackgroundColor = Color.White;
