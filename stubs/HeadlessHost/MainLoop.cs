@@ -12,7 +12,7 @@ namespace HeadlessHost
         readonly BlockingCollection<(SendOrPostCallback, object)> queue = new();
         int threadId;
 
-        public static MainLoop Current { get; private set; }
+        public static new MainLoop Current { get; private set; }
 
         public bool IsOnLoop => Environment.CurrentManagedThreadId == threadId;
 
