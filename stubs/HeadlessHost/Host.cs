@@ -159,8 +159,6 @@ namespace HeadlessHost
                     var cell = cells[i];
                     if (cell is ViewCell viewCell && viewCell.View != null)
                         children.AddRange(Visible(viewCell.View, listView, i));
-                    else if (cell is TextCell text)
-                        children.Add(new Seen { Element = text, Text = text.Text, Display = text.Text, List = listView, Row = i });
                 }
                 if (listView.Footer is Element footer)
                     children.AddRange(Visible(footer));
@@ -191,9 +189,11 @@ namespace HeadlessHost
 
         string Tap(string text)
         {
-            var seen = Visible(Top).Where(s => s.Text != null).ToList();
+            var visible = Visible(Top).ToList();
+            var seen = visible.Where(s => s.Text != null).ToList();
             var hit = seen.FirstOrDefault(s => s.Text.Trim() == text) ?? seen.FirstOrDefault(s => s.Text.Contains(text));
-            var target = hit?.Element ?? Visible(Top).Select(s => s.Element).FirstOrDefault(e => Top.FindByName(text) == e);
+            var named = Top.FindByName(text);
+            var target = hit?.Element ?? visible.Select(s => s.Element).FirstOrDefault(e => e == named);
             switch (target)
             {
                 case null:
@@ -224,8 +224,9 @@ namespace HeadlessHost
 
         string Type(string hint, string text)
         {
+            var named = Top.FindByName(hint);
             var input = Visible(Top).Select(s => s.Element).OfType<InputView>()
-                .FirstOrDefault(i => i.Placeholder?.Trim() == hint || Top.FindByName(hint) == i);
+                .FirstOrDefault(i => i.Placeholder?.Trim() == hint || i == named);
             if (input == null)
                 return "no entry " + hint;
             var controller = (IElementController)input;
