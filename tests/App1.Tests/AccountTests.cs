@@ -6,20 +6,12 @@ namespace App1.Tests
 {
     public class AccountTests
     {
-        static async Task OpenFromUserMenu(Session app, string item, string popup)
-        {
-            await app.Shows("مطلوب محاسب");
-            app.Do("tap User");
-            app.Do("tap " + item);
-            await app.Says("popup: " + popup);
-        }
-
         [Fact]
         public void Login_with_the_right_name_and_password_saves_the_account_and_closes()
         {
             Session.Run(async app =>
             {
-                await OpenFromUserMenu(app, "تسجيل الدخول", "LoginPage");
+                await app.FromUserMenu("تسجيل الدخول", "popup: LoginPage");
                 app.Do("type UserNameLogin = ali");
                 app.Do("type PasswordLogin = ali-pass1");
                 app.Do("tap تسجيل الدخول");
@@ -35,7 +27,7 @@ namespace App1.Tests
         {
             Session.Run(async app =>
             {
-                await OpenFromUserMenu(app, "تسجيل الدخول", "LoginPage");
+                await app.FromUserMenu("تسجيل الدخول", "popup: LoginPage");
                 app.Do("type UserNameLogin = ali");
                 app.Do("type PasswordLogin = wrong-pass");
                 app.Do("tap تسجيل الدخول");
@@ -48,7 +40,7 @@ namespace App1.Tests
 
         static async Task Wizard(Session app, params string[] steps)
         {
-            await OpenFromUserMenu(app, "انشاء حساب", "RegisterView");
+            await app.FromUserMenu("انشاء حساب", "popup: RegisterView");
             await app.Until(s => !s.Screen.Contains("البريد الالكتروني"), "the user names are loaded");
             foreach (var step in steps)
             {

@@ -12,10 +12,7 @@ namespace App1.Tests
         static async Task Profile(Session app, string user = "ali", string password = "ali-pass1")
         {
             Session.SavedAccount(user, password);
-            await app.Shows("مطلوب محاسب");
-            app.Do("tap User");
-            app.Do("tap الملف الشخصي");
-            await app.Says("page: Profile");
+            await app.FromUserMenu("الملف الشخصي", "page: Profile");
         }
 
         static async Task AddJobsWizard(Session app, params string[] steps)
@@ -44,9 +41,7 @@ namespace App1.Tests
                 await app.Says("success: المنشور ب انتظار الموافقة عليه ");
                 await app.Says("popup closed: AddJobs");
                 Assert.DoesNotContain("غسالة اوتوماتيك", app.Screen);
-                app.Do("tap User");
-                app.Do("tap الملف الشخصي");
-                await app.Says("page: Profile");
+                await app.FromUserMenu("الملف الشخصي", "page: Profile");
                 app.Do("tap جميع المنشورات التي قمت بنشرها");
                 await app.Shows("غسالة اوتوماتيك");
             });

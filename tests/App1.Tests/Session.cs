@@ -87,6 +87,15 @@ namespace App1.Tests
             return await reply.Content.ReadAsStringAsync();
         }
 
+        /// <summary>Opens an item of the user menu on the loaded main page and waits for what it shows.</summary>
+        public async Task FromUserMenu(string item, string shown)
+        {
+            await Shows("مطلوب محاسب");
+            Do("tap User");
+            Do("tap " + item);
+            await Says(shown);
+        }
+
         /// <summary>Taps a job's card on the main page and waits for its details.</summary>
         public async Task OpenJob(string title)
         {
