@@ -74,7 +74,11 @@ namespace App1.Tests
         {
             Session.Run(async app =>
             {
-                Session.SavedAccount("ali", "ali-pass1");
+                await app.FromUserMenu("تسجيل الدخول", "popup: LoginPage");
+                app.Do("type UserNameLogin = ali");
+                app.Do("type PasswordLogin = ali-pass1");
+                app.Do("tap تسجيل الدخول");
+                await app.Says("popup closed: LoginPage");
                 await app.OpenJob("مطلوب محاسب");
                 app.Do("tap Cart_Plus");
                 await app.Says("success: تمت الأضافة بنجاح");

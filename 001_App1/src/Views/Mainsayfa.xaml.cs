@@ -473,7 +473,7 @@ namespace App1.Views
         {
             try
             {
-                if (Helpers.Settings.LoginCase == false || Userid == "")
+                if (Helpers.Settings.LoginCase == false || string.IsNullOrEmpty(Userid))
                 {
                      var accestoken = Helpers.Settings.AccessToken;
                     Userid = await serviceManager.GetUserid(accestoken);
