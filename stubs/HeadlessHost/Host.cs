@@ -137,7 +137,7 @@ namespace HeadlessHost
                     seen.Display = "[" + seen.Text + "]";
                     break;
                 case Label label when !string.IsNullOrWhiteSpace(label.Text):
-                    seen.Text = label.Text != null && iconNames.TryGetValue(label.Text, out var icon) ? icon : label.Text;
+                    seen.Text = iconNames.TryGetValue(label.Text, out var icon) ? icon : label.Text;
                     seen.Display = seen.Text == label.Text ? label.Text : "(" + seen.Text + ")";
                     break;
                 case InputView input:

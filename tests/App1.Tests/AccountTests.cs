@@ -11,10 +11,7 @@ namespace App1.Tests
         {
             Session.Run(async app =>
             {
-                await app.FromUserMenu("تسجيل الدخول", "popup: LoginPage");
-                app.Do("type UserNameLogin = ali");
-                app.Do("type PasswordLogin = ali-pass1");
-                app.Do("tap تسجيل الدخول");
+                await app.LogIn("ali", "ali-pass1");
                 await app.Says("popup closed: LoginPage");
                 Assert.Contains("success: تم تسجيل الدخول بنجاح", app.Output);
                 Assert.NotEqual("", Settings.AccessToken);
@@ -27,10 +24,7 @@ namespace App1.Tests
         {
             Session.Run(async app =>
             {
-                await app.FromUserMenu("تسجيل الدخول", "popup: LoginPage");
-                app.Do("type UserNameLogin = ali");
-                app.Do("type PasswordLogin = wrong-pass");
-                app.Do("tap تسجيل الدخول");
+                await app.LogIn("ali", "wrong-pass");
                 await app.Says("alert: خطأ: كلمة المرور او اسم المستخدم غير صحيح");
                 Assert.Equal("", Settings.AccessToken);
                 app.Do("tap اضغط هنا");

@@ -74,10 +74,7 @@ namespace App1.Tests
         {
             Session.Run(async app =>
             {
-                await app.FromUserMenu("تسجيل الدخول", "popup: LoginPage");
-                app.Do("type UserNameLogin = ali");
-                app.Do("type PasswordLogin = ali-pass1");
-                app.Do("tap تسجيل الدخول");
+                await app.LogIn("ali", "ali-pass1");
                 await app.Says("popup closed: LoginPage");
                 await app.OpenJob("مطلوب محاسب");
                 app.Do("tap Cart_Plus");

@@ -96,6 +96,15 @@ namespace App1.Tests
             await Says(shown);
         }
 
+        /// <summary>Fills in and sends the Login popup, opened from the user menu.</summary>
+        public async Task LogIn(string user, string password)
+        {
+            await FromUserMenu("تسجيل الدخول", "popup: LoginPage");
+            Do("type UserNameLogin = " + user);
+            Do("type PasswordLogin = " + password);
+            Do("tap تسجيل الدخول");
+        }
+
         /// <summary>Taps a job's card on the main page and waits for its details.</summary>
         public async Task OpenJob(string title)
         {
