@@ -56,15 +56,17 @@ namespace App1
                     Connection = new HubConnection(url,new Dictionary<string, string> {{"username", _username}});
                     Connection.StateChanged += Connection_StateChanged;
                     ChatHubProxy = Connection.CreateHubProxy("MyHub");
-                // When the start faults, this only raises ConnectionError. The continuation
-                // absorbs the fault, so Connect still returns true.
-                await Start().ContinueWith(task =>
+                // When the start faults, this raises ConnectionError and Connect returns false.
+                var started = Start();
+                await started.ContinueWith(task =>
                 {
                     if (task.IsFaulted)
                     {
                         ConnectionError?.Invoke();
                     }
                 });
+                if (started.IsFaulted)
+                    return false;
                 
             }
             catch
@@ -126,8 +128,8 @@ namespace App1
         }
 
         /// <summary>
-        /// Only a disconnected connection is started. In any other state Conn stays null and "Ok"
-        /// is posted.
+        /// Only a disconnected connection is started; in any other state Conn stays null. "Ok" is
+        /// posted, or "NO" when starting throws.
         /// </summary>
         private Task Start()
         {
@@ -148,14 +150,12 @@ namespace App1
                             break;
                         }
                     }
-                    // Returning here skips both posts below. After an exception, "NO" is posted
-                    // and then "Ok".
-                    return Conn;
                 }
             }
             catch
             {
                 MessagingCenter.Send("NO", "Connected");
+                return Conn;
             }            
             MessagingCenter.Send("Ok", "Connected");
             return Conn;

@@ -81,9 +81,13 @@ namespace App1.Tests
             Session.Run(async app =>
             {
                 var client = new SignalrClient();
+                var connection = "";
+                MessagingCenter.Subscribe<string>(this, "Connected", state => connection = state);
                 await client.Connect("ali");
                 await client.Terminate();
                 Assert.Equal("OK", await client.SendMessage("بعد الانقطاع", "ali", "nur"));
+                MessagingCenter.Unsubscribe<string>(this, "Connected");
+                Assert.Equal("Ok", connection);
                 Assert.Contains("بعد الانقطاع", await app.Post("api/JobsFind/ChatGetMessages", "{\"CategoryId\":\"ali\",\"Sehir\":\"nur\"}"));
             });
         }
@@ -100,6 +104,31 @@ namespace App1.Tests
                 app.Do("tap ارسال");
                 await app.Says("alert: خطأ: حصل خطأ غير متوقع يرجى المحاولة مرة اخرى ");
                 Assert.DoesNotContain("لن تصل", app.Screen);
+            });
+        }
+
+        [Fact]
+        public void Connecting_to_an_unreachable_chat_server_fails_and_says_so()
+        {
+            Session.Run("http://127.0.0.1:1/", async app =>
+            {
+                var client = new SignalrClient();
+                var errors = 0;
+                client.ConnectionError += () => errors++;
+                Assert.False(await client.Connect("ali"));
+                Assert.Equal(1, errors);
+            });
+        }
+
+        [Fact]
+        public void The_chat_list_failing_to_load_says_so_and_closes_the_loading_popup()
+        {
+            Session.Run("http://127.0.0.1:1/", async app =>
+            {
+                Session.SavedAccount("ali", "ali-pass1");
+                await app.Host.App.MainPage.Navigation.PushAsync(new Views.ChatUsersPage());
+                await app.Says("popup closed: LoadingPage");
+                Assert.Empty(Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack);
             });
         }
 

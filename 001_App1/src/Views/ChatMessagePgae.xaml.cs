@@ -84,7 +84,8 @@ namespace App1.Views
             }
             catch
             {
-
+                IsBusy = false;
+                DisplayAlert("خطأ", "حصل خطأ غير متوقع يرجى المحاولة مرة اخرى ", "تمام");
             }
         }
         private void Client_OnMessageReceivedFromuser(string UserName, string Message)

@@ -1,4 +1,5 @@
 using System;
+using Acr.UserDialogs;
 using App1.Models;
 using App1.Provider;
 using Rg.Plugins.Popup.Services;
@@ -29,7 +30,11 @@ namespace App1.Views
                 mylist.BindingContext = MyChatUsers;
                 await PopupNavigation.Instance.PopAsync(true);
             }
-            catch { }
+            catch
+            {
+                await PopupNavigation.Instance.PopAsync(true);
+                UserDialogs.Instance.ShowError("حصل خطأ غير متوقع", 3500);
+            }
         }
        
         protected override bool OnBackButtonPressed()

@@ -77,6 +77,8 @@ namespace App1.Views
                         {
                             MessagingCenter.Send("Ok", "OpenChat");
                         }
+                        else
+                            UserDialogs.Instance.ShowError("حصل خطأ غير متوقع", 3500);
                        
                     }
 
