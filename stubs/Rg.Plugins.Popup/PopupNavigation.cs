@@ -34,5 +34,13 @@ namespace Rg.Plugins.Popup.Services
             Popped?.Invoke(this, page);
             return Task.CompletedTask;
         }
+
+        public Task RemovePageAsync(PopupPage page, bool animate = true)
+        {
+            if (!stack.Remove(page))
+                throw new InvalidOperationException("The page is not in the PopupStack");
+            Popped?.Invoke(this, page);
+            return Task.CompletedTask;
+        }
     }
 }

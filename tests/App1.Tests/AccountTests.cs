@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Xamarin.Forms;
 using Xunit;
 using Settings = App1.Helpers.Settings;
 
@@ -59,6 +60,32 @@ namespace App1.Tests
             });
         }
 
+        [Fact]
+        public void A_registration_the_server_refuses_says_so_and_closes_the_loading_popup()
+        {
+            Session.Run(async app =>
+            {
+                await Wizard(app, "type Username = sami", "type KulanciEmail = ali@jobs.example",
+                    "type password = sami-pass", "type ConifirmPasswordEntry = sami-pass");
+                app.Do("tap اشتراك");
+                await app.Says("error: حصل خطأ غير متوقع يرجى المحاولة من جديد");
+                Assert.IsType<Views.RegisterView>(app.Host.Top);
+            });
+        }
+
+        [Fact]
+        public void A_name_typed_before_the_user_names_are_in_is_taken()
+        {
+            Session.Run(async app =>
+            {
+                await app.Shows("مطلوب محاسب");
+                app.Do("tap User");
+                app.Do("tap انشاء حساب");
+                app.Do("type Username = sami");
+                Assert.Equal("*", app.Host.Top.FindByName<Label>("UsernameLable").Text);
+            });
+        }
+
         [Theory]
         [InlineData("الاسم مستخدم من قبل", "type Username = ALI")]
         [InlineData("يرجى ادخال ايميل صالح مثال", "type Username = sami", "type KulanciEmail = sami-at-jobs")]
@@ -87,6 +114,22 @@ namespace App1.Tests
                 await app.Shows("مطلوب محاسب");
                 app.Do("tap Facebook_Messenger");
                 await app.Says(result);
+                Assert.Equal(result == "page: ChatUsersPage", Settings.LoginCase);
+            });
+        }
+
+        [Fact]
+        public void After_the_gate_asked_to_log_in_the_profile_asks_again()
+        {
+            Session.Run(async app =>
+            {
+                Session.SavedAccount("ali", "wrong-pass");
+                await app.FromUserMenu("الملف الشخصي", "popup: LoginPage");
+                app.Do("tap Close");
+                app.Do("tap User");
+                app.Do("tap الملف الشخصي");
+                await app.Until(s => s.Output.Split("popup: LoginPage").Length == 3, "the login popup again");
+                Assert.DoesNotContain("page: Profile", app.Output);
             });
         }
     }

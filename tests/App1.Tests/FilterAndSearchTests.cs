@@ -61,5 +61,25 @@ namespace App1.Tests
                 await app.Shows("لم يتم العثور على اي نتائج");
             });
         }
+
+        [Fact]
+        public void Search_shows_only_the_last_text_typed_and_its_next_page_once()
+        {
+            Session.Run(async app =>
+            {
+                app.Do("tap FASearch");
+                await app.Says("page: Searchpage");
+                app.Do("type Searchbar = بحالة");
+                app.Do("type Searchbar = كانون");
+                await app.Shows("كاميرا كانون");
+                await app.Post("api/Search/Jobdetail/1", null);
+                await Task.Yield();
+                Assert.Equal(1, app.Rows);
+                app.Do("type Searchbar = جيدة");
+                await app.Shows("مطلوب محاسب");
+                await app.ScrollTwice("سيارة كيا للبيع");
+                Assert.Equal(9, app.Rows);
+            });
+        }
     }
 }

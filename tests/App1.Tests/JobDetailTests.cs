@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using App1.Models;
 using Xamarin.Forms;
@@ -50,6 +51,21 @@ namespace App1.Tests
                 app.Do("tap اضافة");
                 await app.Says("success: تمت الاضافة بنجاح");
                 await app.Shows("| هل ما زال متاحا؟");
+            });
+        }
+
+        [Fact]
+        public void A_comment_without_an_account_asks_to_register_with_no_loading_popup_left()
+        {
+            Session.Run(async app =>
+            {
+                await app.OpenJob("مكتب للايجار");
+                app.Do("tap اظهار التعليقات");
+                await app.Shows("كم السعر النهائي؟");
+                app.Do("type LblComment = تعليق");
+                app.Do("tap اضافة");
+                await app.Says("popup: RegisterView");
+                Assert.Equal(new[] { "RegisterView" }, Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Select(p => p.GetType().Name));
             });
         }
 

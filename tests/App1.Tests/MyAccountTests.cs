@@ -98,6 +98,22 @@ namespace App1.Tests
         }
 
         [Fact]
+        public void My_posts_load_their_next_page_once()
+        {
+            Session.Run(async app =>
+            {
+                for (var i = 0; i < 6; i++)
+                    await app.Post("api/JobsFind/AddJobs", "{\"JobTitle\":\"منشور " + i + "\",\"Sehir\":\"حلب\",\"CategoryId\":1}", "ali", "ali-pass1");
+                await Profile(app);
+                app.Do("tap جميع المنشورات التي قمت بنشرها");
+                await app.Says("page: JobsByUser");
+                await app.Shows("منشور 5");
+                await app.ScrollTwice("سيارة كيا للبيع");
+                Assert.Equal(8, app.Rows);
+            });
+        }
+
+        [Fact]
         public void My_posts_without_any_says_so()
         {
             Session.Run(async app =>
@@ -134,6 +150,23 @@ namespace App1.Tests
                 app.Do("tap المفضلة");
                 await app.Says("page: MyFavorityJobs");
                 await app.Says("success: لم يتم العثور على اي منشورات تم حفظها");
+            });
+        }
+
+        [Fact]
+        public void My_favourites_load_their_next_page_once()
+        {
+            Session.Run(async app =>
+            {
+                for (var job = 1; job <= 16; job++)
+                    await app.Post("api/JobsFind/AddFavorityJobs", "{\"MyJobId\":\"" + job + "\"}", "ali", "ali-pass1");
+                Session.SavedAccount("ali", "ali-pass1");
+                await app.Shows("مطلوب محاسب");
+                app.Do("tap المفضلة");
+                await app.Says("page: MyFavorityJobs");
+                await app.Shows("مطلوب مبرمج");
+                await app.ScrollTwice("سيارة كيا للبيع");
+                Assert.Equal(8, app.Rows);
             });
         }
 

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Net.Http;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using HeadlessHost;
@@ -51,6 +54,7 @@ namespace App1.Tests
         }
 
         public string Screen => Host.Show();
+        public int Rows => Screen.Split('\n').Count(line => line.StartsWith("* "));
         public string Output => output.ToString();
 
         public string Do(string command) => Host.Execute(command);
@@ -79,12 +83,30 @@ namespace App1.Tests
             return bytes;
         }
 
-        /// <summary>Calls the server directly, to set up or check what a test needs.</summary>
-        public async Task<string> Post(string path, string json)
+        /// <summary>Calls the server directly, to set up or check what a test needs; as user, when one is given.</summary>
+        public async Task<string> Post(string path, string json, string user = null, string password = null)
         {
-            var reply = await new System.Net.Http.HttpClient().PostAsync(ServerUrl + path,
-                new System.Net.Http.StringContent(json ?? "", System.Text.Encoding.UTF8, "application/json"));
-            return await reply.Content.ReadAsStringAsync();
+            var client = new HttpClient();
+            if (user != null)
+            {
+                var token = await client.PostAsync(ServerUrl + "Token", new FormUrlEncodedContent(new[] { KeyValuePair.Create("username", user),
+                    KeyValuePair.Create("password", password), KeyValuePair.Create("grant_type", "password") }));
+                var reply = Newtonsoft.Json.Linq.JObject.Parse(await token.Content.ReadAsStringAsync());
+                client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", (string)reply["access_token"]);
+            }
+            var answer = await client.PostAsync(ServerUrl + path, new StringContent(json ?? "", System.Text.Encoding.UTF8, "application/json"));
+            return await answer.Content.ReadAsStringAsync();
+        }
+
+        /// <summary>The list's last row appears twice before the next page is in: waits for that page,
+        /// then for one more answer from the server, so that a second load would be in too.</summary>
+        public async Task ScrollTwice(string nextPage)
+        {
+            Do("scroll");
+            Do("scroll");
+            await Shows(nextPage);
+            await Post("api/Search/Jobdetail/1", null);
+            await Task.Yield();
         }
 
         /// <summary>Opens an item of the user menu on the loaded main page and waits for what it shows.</summary>

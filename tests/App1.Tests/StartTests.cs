@@ -27,14 +27,42 @@ namespace App1.Tests
         }
 
         [Fact]
-        public void The_last_row_appearing_appends_the_next_page()
+        public void The_last_row_appearing_appends_the_next_page_once()
+        {
+            Session.Run(async app =>
+            {
+                await app.Shows("مطلوب محاسب");
+                await app.ScrollTwice("سيارة كيا للبيع");
+                Assert.Equal(9, app.Rows);
+            });
+        }
+
+        [Fact]
+        public void A_reload_message_shows_the_first_page_again_after_the_last()
         {
             Session.Run(async app =>
             {
                 await app.Shows("مطلوب محاسب");
                 app.Do("scroll");
                 await app.Shows("سيارة كيا للبيع");
-                Assert.Equal(9, app.Screen.Split('\n').Count(line => line.StartsWith("* ")));
+                MessagingCenter.Send("Ok", "LoadData");
+                await app.Until(s => !s.Screen.Contains("سيارة كيا للبيع"), "the first page alone");
+                Assert.Equal(8, app.Rows);
+            });
+        }
+
+        [Fact]
+        public void Started_offline_the_cities_are_there_and_once_online_a_job_opens()
+        {
+            var port = Server.FreePort();
+            Session.Run($"http://127.0.0.1:{port}/", async app =>
+            {
+                await app.Says("error: حصل خطأ غير متوقع");
+                var main = app.Host.Top;
+                Assert.Equal(15, main.FindByName<Picker>("Citypickar").Items.Count);
+                using var server = new Server(port);
+                app.Do("tap تصفية");
+                await app.OpenJob("مطلوب محاسب");
             });
         }
 

@@ -52,7 +52,7 @@ namespace App1.Provider
             }
             catch(Exception)
             {
-
+                throw;
             }
             return JsonConvert.DeserializeObject<IEnumerable<Jobs>>(data);
         }
@@ -126,9 +126,10 @@ namespace App1.Provider
 
                 if (id == "" || id == null)
                 {
+                    Settings.LoginCase = false;
                     string paswe = Helpers.Settings.Password;
                     string user = Helpers.Settings.Username.ToString();
-                    if (!string.IsNullOrEmpty(user) || !string.IsNullOrEmpty(paswe))
+                    if (!string.IsNullOrEmpty(user) && !string.IsNullOrEmpty(paswe))
                     {
                         string accesstoken = await LoginAsync(user, paswe);
                         if (accesstoken == null)
@@ -152,7 +153,6 @@ namespace App1.Provider
                     {
                         id = "Register";// *** daha önce üye girişi yapmadıysa Giriş yap ekranı çağrılıyor
                     }
-                    Settings.LoginCase = false;
                 }
                 else
                 {
@@ -162,7 +162,7 @@ namespace App1.Provider
             }
             catch(Exception)
             {
-               
+                id = "NoLogin";
             }
             return id;
         }
@@ -189,7 +189,7 @@ namespace App1.Provider
             }
             catch
             {
-               
+                userid = await girisislemi("");
             }
             return userid;
         }
@@ -213,6 +213,7 @@ namespace App1.Provider
             catch(Exception a)
             {
                 a.ToString();
+                throw;
             }
             return JsonConvert.DeserializeObject<IEnumerable<MyCateGoyresName>>(result);
         }
@@ -230,7 +231,7 @@ namespace App1.Provider
             Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", accessToken);
 
             HttpResponseMessage response = await Client.PostAsync(Url + $"api/JobsFind/Addyorums", new StringContent(JsonConvert.SerializeObject(model), Encoding.UTF8, "application/json"));
-            return response.ToString();
+            return await response.Content.ReadAsStringAsync();
         }
         public async Task<IEnumerable<Jobs>> Filtre(Filtre filtre)
         {

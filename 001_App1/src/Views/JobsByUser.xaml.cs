@@ -137,6 +137,7 @@ namespace App1.Views
 					}
 					if (hasNewItems)
 					{
+						JobsOrijinal = null;
 						LoadData();
 					}
 				}

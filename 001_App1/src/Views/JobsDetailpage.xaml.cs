@@ -136,6 +136,7 @@ namespace App1.Views
             }
             catch
             {
+                lstYorums.IsRefreshing = false;
                 UserDialogs.Instance.ShowError("حصل خطأ غير متوقع يرجى المحاولة لاحقا", 3500);
             }
         }
@@ -151,9 +152,10 @@ namespace App1.Views
             if (CrossConnectivity.Current.IsConnected)
             {
                 var accessToken = Settings.AccessToken;
+                var loading = new LoadingPage();
                 try
                 {
-                    await PopupNavigation.Instance.PushAsync(new LoadingPage());
+                    await PopupNavigation.Instance.PushAsync(loading);
                     IsBusy = true;
                     var CheckLogin = await Kontrolet();
                     var MyComment = new Yorums();
@@ -164,7 +166,6 @@ namespace App1.Views
                     {
                         await serviceManager.Addyorums(MyComment, Settings.AccessToken);
                         UserDialogs.Instance.ShowSuccess("تمت الاضافة بنجاح", 3500);
-                        await PopupNavigation.Instance.PopAsync();
                         LoadData();
                     }
                 }
@@ -175,6 +176,7 @@ namespace App1.Views
                 finally
                 {
                     IsBusy = false;
+                    await PopupNavigation.Instance.RemovePageAsync(loading);
                 }
             }
             else
@@ -303,6 +305,7 @@ namespace App1.Views
             }
             else
             {
+                IsBusy = false;
                 UserDialogs.Instance.ShowError("يرجى  توفير الاتصال بالانترنت", 3500);
             }
         }

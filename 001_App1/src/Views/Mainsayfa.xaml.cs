@@ -48,6 +48,8 @@ namespace App1.Views
 
             MessagingCenter.Subscribe<string>(this,"LoadData",(expense) => {
                 Takers = 0;
+                Items.Clear();
+                NoFinish = false;
                 LoadJobs();
             });
             MessagingCenter.Subscribe<string>(this, "OpenChat", (expense) => {
@@ -83,20 +85,6 @@ namespace App1.Views
         {
             try
             {
-                if (Plugin.Connectivity.CrossConnectivity.Current.IsConnected == true)
-                {
-
-                    var x = await serviceManager.GetCategorys();
-                    var List = x.ToArray();
-                    MainCategorys = List.ToList();
-                    Categorypickar.Items.Add("جميع الاصناف");
-                    foreach (var item in List)
-                    {
-
-                        Categorypickar.Items.Add(item.CategoryName);
-                    }
-                    CategoryOrijinal = x;
-                }
                 Citypickar.Items.Add("جميع المحافظات");
                 Citypickar.Items.Add("حلب");
                 Citypickar.Items.Add("حمص");
@@ -112,10 +100,24 @@ namespace App1.Views
                 Citypickar.Items.Add("الحسكة");
                 Citypickar.Items.Add("ادلب");
                 Citypickar.Items.Add("حماه");
+                if (Plugin.Connectivity.CrossConnectivity.Current.IsConnected == true)
+                {
+
+                    var x = await serviceManager.GetCategorys();
+                    var List = x.ToArray();
+                    MainCategorys = List.ToList();
+                    Categorypickar.Items.Add("جميع الاصناف");
+                    foreach (var item in List)
+                    {
+
+                        Categorypickar.Items.Add(item.CategoryName);
+                    }
+                    CategoryOrijinal = x;
+                }
             }
             catch
             {
-
+                Acr.UserDialogs.UserDialogs.Instance.ShowError("حصل خطأ غير متوقع", 3500);
 
             }
 
@@ -143,7 +145,7 @@ namespace App1.Views
                         }
                         myList.FlowItemsSource = Items.ToList();
                         Takers += 15;
-                        if (x.ToArray().Length < 15)
+                        if (x == null || x.ToArray().Length < 15)
                         {
                             NoFinish = true;
                         }
@@ -251,7 +253,7 @@ namespace App1.Views
             try
             {
                 var Job= e.Item as Jobs;
-                var MainCategorya = MainCategorys.Where(x => x.Id == Job.CategoryId).FirstOrDefault();
+                var MainCategorya = MainCategorys?.Where(x => x.Id == Job.CategoryId).FirstOrDefault();
 
 
                 await Navigation.PushAsync(new JobsDetailpage(Job));
@@ -384,7 +386,7 @@ namespace App1.Views
 
                             }
                         }
-                        if (fil == true)
+                        if (fil == true && !Jobsloading.IsRunning)
                         {
 
                             Jobsloading.IsVisible = true;
@@ -413,7 +415,7 @@ namespace App1.Views
 
                             }
                         }
-                        if (data == true)
+                        if (data == true && !Jobsloading.IsRunning)
                         {
 
                             Jobsloading.IsVisible = true;
@@ -502,12 +504,14 @@ namespace App1.Views
                    await PopupNavigation.Instance.PopAsync();
                     if (Result=="NoLogin")
                     {
+                        Userid = null;
                         Acr.UserDialogs.UserDialogs.Instance.ShowError("يرجى تسجيل الدخول اولا", 3500);
                         await LoginMetot();
                         return false;
                     }
                     if (Result=="Register")
                     {
+                        Userid = null;
                         Acr.UserDialogs.UserDialogs.Instance.ShowError("يرجى تسجيل الدخول اولا", 3500);
                         await RegisterMetot();
                         return false;

@@ -177,7 +177,7 @@ namespace App1.Views
                         if (IfEarly == true)
                         {
                             GetSeracshData();
-                            JobsOrijinal.ToList().Clear();
+                            JobsOrijinal = null;
                         }
 
                     }

@@ -103,7 +103,7 @@ namespace App1.Views
                 FileImage.TextColor = Color.Green;
                 var f = new Filtre();
                 f.Sehir = RFile;
-                var Result = await serviceManager.Profileimage(f , Settings.AccessToken);
+                var Result = resultString == "\"1\"" ? await serviceManager.Profileimage(f , Settings.AccessToken) : "";
                 if (Result == "1")
                 {
                     UserDialogs.Instance.ShowSuccess("تم التحديث بنجاح", 3500);

@@ -88,7 +88,10 @@ namespace App1.Views
                             await PopupNavigation.Instance.PushAsync(new LoginPage());
                         }
                         else
-                         UserDialogs.Instance.ShowError("حصل خطأ غير متوقع يرجى المحاولة من جديد", 3500);
+                        {
+                            await PopupNavigation.Instance.PopAsync();
+                            UserDialogs.Instance.ShowError("حصل خطأ غير متوقع يرجى المحاولة من جديد", 3500);
+                        }
                         
                     }
                     catch
@@ -135,7 +138,8 @@ namespace App1.Views
         private async void Username_TextChanged(object sender, TextChangedEventArgs e)
         {
             var entry = (Entry)sender;
-            foreach (AllUsersNames AUN in UsersList)
+            UserNameCase = true;
+            foreach (AllUsersNames AUN in UsersList ?? new List<AllUsersNames>())
             {
                 if (AUN.UserName.ToLower() == entry.Text.ToLower())
                 {

@@ -70,7 +70,7 @@ namespace App1.Views
                 {
 
                     GetSeracshData();
-                    JobsOrijinal.ToList().Clear();
+                    JobsOrijinal = null;
                 }
 
 
@@ -90,6 +90,8 @@ namespace App1.Views
             try
             {
                collection = await serviceManager.Search(searchfilter);
+                if (searchkey != Searchbar.Text)
+                    return;
                 var counter = collection.ToArray().Length;
                 if (counter > 0)
                 {
