@@ -74,7 +74,7 @@ namespace App1.Tests
         }
 
         [Fact]
-        public void A_name_typed_before_the_user_names_are_in_is_taken()
+        public void A_name_typed_before_the_user_names_are_in_counts_as_free()
         {
             Session.Run(async app =>
             {

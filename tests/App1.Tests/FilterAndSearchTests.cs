@@ -72,8 +72,7 @@ namespace App1.Tests
                 app.Do("type Searchbar = بحالة");
                 app.Do("type Searchbar = كانون");
                 await app.Shows("كاميرا كانون");
-                await app.Post("api/Search/Jobdetail/1", null);
-                await Task.Yield();
+                await app.OneMoreAnswer();
                 Assert.Equal(1, app.Rows);
                 app.Do("type Searchbar = جيدة");
                 await app.Shows("مطلوب محاسب");

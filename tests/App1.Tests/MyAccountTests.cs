@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Xamarin.Forms;
@@ -178,7 +177,7 @@ namespace App1.Tests
                 app.Do("tap العملات");
                 await app.Says("page: Doviz");
                 await app.Shows("* 13100 | 13000 | دولار امريكي");
-                Assert.Equal(3, app.Screen.Split('\n').Count(line => line.StartsWith("* ")));
+                Assert.Equal(3, app.Rows);
             });
         }
 

@@ -98,15 +98,20 @@ namespace App1.Tests
             return await answer.Content.ReadAsStringAsync();
         }
 
-        /// <summary>The list's last row appears twice before the next page is in: waits for that page,
-        /// then for one more answer from the server, so that a second load would be in too.</summary>
+        /// <summary>Waits for one more answer from the server, so that a load sent before it is in too.</summary>
+        public async Task OneMoreAnswer()
+        {
+            await Post("api/Search/Jobdetail/1", null);
+            await Task.Yield();
+        }
+
+        /// <summary>The list's last row appears twice before the next page is in; waits for that page.</summary>
         public async Task ScrollTwice(string nextPage)
         {
             Do("scroll");
             Do("scroll");
             await Shows(nextPage);
-            await Post("api/Search/Jobdetail/1", null);
-            await Task.Yield();
+            await OneMoreAnswer();
         }
 
         /// <summary>Opens an item of the user menu on the loaded main page and waits for what it shows.</summary>

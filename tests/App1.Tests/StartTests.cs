@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xunit;
@@ -21,7 +20,7 @@ namespace App1.Tests
                 Assert.Equal(new[] { "جميع الاصناف", "سيارات", "عقارات", "الكترونيات", "وظائف" },
                     main.FindByName<Picker>("Categorypickar").Items);
                 Assert.Equal(15, main.FindByName<Picker>("Citypickar").Items.Count);
-                Assert.Equal(8, app.Screen.Split('\n').Count(line => line.StartsWith("* ")));
+                Assert.Equal(8, app.Rows);
                 Assert.DoesNotContain("هاتف سامسونج", app.Screen);
             });
         }
