@@ -202,7 +202,7 @@ namespace App1.Provider
             return JsonConvert.DeserializeObject<IEnumerable<Yorums>>(json);
         }
         // *** category verilerini web den alıyoruz
-        public async Task<IEnumerable<MyCateGoyresName>> GetCategorys()
+        public async Task<IEnumerable<MyCategoriesName>> GetCategorys()
         {
             var result = "";
             var httpClient = await GetClient();
@@ -215,7 +215,7 @@ namespace App1.Provider
                 a.ToString();
                 throw;
             }
-            return JsonConvert.DeserializeObject<IEnumerable<MyCateGoyresName>>(result);
+            return JsonConvert.DeserializeObject<IEnumerable<MyCategoriesName>>(result);
         }
         public async Task<IEnumerable<Yorums>> GetYorums(int id)
         {

@@ -73,7 +73,7 @@ namespace App1.Views
         }
 
 
-        MyCateGoyresName[] AllCategorys;
+        MyCategoriesName[] AllCategorys;
         private void Categorypickar_SelectedIndexChanged(object sender, EventArgs e)
         {
             try

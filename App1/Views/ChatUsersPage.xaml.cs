@@ -47,7 +47,7 @@ namespace App1.Views
             try
             {
                 var name = e.Item as ChatUsers;
-                Navigation.PushAsync(new ChatMessagePgae(name.MyUsersForme));
+                Navigation.PushAsync(new ChatMessagePage(name.MyUsersForme));
             }
             catch { }   
         }

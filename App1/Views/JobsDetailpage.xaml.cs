@@ -242,7 +242,7 @@ namespace App1.Views
                             var Result = await serviceManager.AddToMyChat(model);
                             if (Result)
                             {
-                                await Navigation.PushAsync(new ChatMessagePgae(TakerNAme.ToString()));
+                                await Navigation.PushAsync(new ChatMessagePage(TakerNAme.ToString()));
                             }
                         }
                     }

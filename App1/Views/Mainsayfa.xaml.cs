@@ -20,10 +20,10 @@ namespace App1.Views
     public partial class Mainsayfa : ContentPage
     {
 
-        public List<MyCateGoyresName> MainCategorys;
+        public List<MyCategoriesName> MainCategorys;
         public IEnumerable<Jobs> JobsOrijinal;
         public IEnumerable<Jobs> JobsFiltre;
-        public IEnumerable<MyCateGoyresName> CategoryOrijinal;
+        public IEnumerable<MyCategoriesName> CategoryOrijinal;
         private readonly ServiceManager serviceManager = new ServiceManager();
         private bool ConnectionState;
         private string Userid;

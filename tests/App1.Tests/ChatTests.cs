@@ -19,7 +19,7 @@ namespace App1.Tests
             await app.Says("page: ChatUsersPage");
             await app.Shows("nur");
             app.Do("tap nur");
-            await app.Says("page: ChatMessagePgae");
+            await app.Says("page: ChatMessagePage");
         }
 
         [Fact]

@@ -111,7 +111,7 @@ namespace App1.Tests
                 Session.SavedAccount("ali", "ali-pass1");
                 await app.OpenJob("مكتب للايجار");
                 app.Do("tap Facebook_Messenger");
-                await app.Says("page: ChatMessagePgae");
+                await app.Says("page: ChatMessagePage");
                 Assert.Contains("nur", app.Screen);
                 Assert.Contains("\"MyUsersForme\":\"ali\"", await app.Post("api/Search/ChatGetMyUsers/nur", null));
             });

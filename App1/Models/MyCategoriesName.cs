@@ -1,6 +1,6 @@
 namespace App1.Models
 {
-   public class MyCateGoyresName
+   public class MyCategoriesName
     {
         // kategorini id'si
         public int Id { get; set; }

@@ -11,13 +11,13 @@ using Xamarin.Forms.Xaml;
 namespace App1.Views
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class ChatMessagePgae : ContentPage
+    public partial class ChatMessagePage : ContentPage
     {
         string Taker;
         SignalrClient Client = new SignalrClient();
         ServiceManager ServiseManager = new ServiceManager();
         IList<ChatDataBase> model = new ObservableCollection<ChatDataBase>();
-        public ChatMessagePgae(string User)
+        public ChatMessagePage(string User)
         {
             InitializeComponent();
             Messagesstate.Text = User;
