@@ -105,7 +105,7 @@ namespace App1.Views
         }
         bool CategoryPikerState;
         bool CityPikerState;
-        private void Categorypickar_SelectedIndexChanged_1(object sender, EventArgs e)
+        private void Citypickar_SelectedIndexChanged(object sender, EventArgs e)
         {
             Settings.City = Citypickar.Items[Citypickar.SelectedIndex];
             CityPikerState = true;

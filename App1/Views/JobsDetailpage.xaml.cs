@@ -96,7 +96,7 @@ namespace App1.Views
                 lblname.Text = Job.JobTitle;
                 lblfoto.Source = Job.JobImage;
                 lbldate.Text = SetData.ToString();
-                lblDscirip.Text = Job.JobContent;
+                lblDescription.Text = Job.JobContent;
                 lblfiyat.Text = Job.Jobfiyat;
                 lbliletisim.Text = Job.Jobiletisim;
                 lblsehir.Text = Job.Sehir;

@@ -569,7 +569,7 @@ namespace App1.Views
 
         }
 
-        private async void ProfileClicekd(object sender, EventArgs e)
+        private async void ProfileClicked(object sender, EventArgs e)
         {
             IsBusy = false;
             UserPaneli.IsVisible = false;
@@ -617,7 +617,7 @@ namespace App1.Views
 
         }
 
-        private async void Doviz_Clicek(object sender, EventArgs e)
+        private async void Doviz_Clicked(object sender, EventArgs e)
         {
             IsBusy = false;
             try

@@ -39,7 +39,7 @@ namespace App1.Views
         {
             myList.IsRefreshing = false;
         }
-        public async void GetSeracshData()
+        public async void GetSearchData()
         {
             var jobsa = new Filtre
             {
@@ -117,7 +117,7 @@ namespace App1.Views
                     Items.Clear();
                     if (userid != null)
                     {
-                        GetSeracshData();
+                        GetSearchData();
                     }
                     else
                     {
@@ -176,7 +176,7 @@ namespace App1.Views
                         }
                         if (IfEarly == true)
                         {
-                            GetSeracshData();
+                            GetSearchData();
                             JobsOrijinal = null;
                         }
 

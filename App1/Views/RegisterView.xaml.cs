@@ -101,7 +101,7 @@ namespace App1.Views
                     passwordLyout.IsVisible = true;
                     ConifirmPasswordLyout.IsVisible = true;
                     EmailLyout.IsVisible = true;
-                    UserNmaeLayout.IsVisible = true;
+                    UserNameLayout.IsVisible = true;
                 }
                
             }
@@ -114,7 +114,7 @@ namespace App1.Views
                 if (EmailCase == false)
                     EmailLyout.IsVisible = true;
                 if (UserNameCase == false)
-                    UserNmaeLayout.IsVisible = true;
+                    UserNameLayout.IsVisible = true;
 
                 ButtonUyari.Text = "يرجى ملئ  جميع الحقول بشكل صحيح";
                 ButtonUyari.TextColor = Color.Red;
@@ -212,7 +212,7 @@ namespace App1.Views
             {
                 if (UserNameCase==true && Username.Text !=null)
                 {
-                    UserNmaeLayout.IsVisible = false;
+                    UserNameLayout.IsVisible = false;
                     EmailLyout.IsVisible = true;
                     sonraki = "passwordLyout";
                 }
@@ -257,24 +257,24 @@ namespace App1.Views
                 {
                     if (password.Text.Length>=6)
                     {
-                        Passowrdlable.Text = "*";
+                        PasswordLable.Text = "*";
                         PaswordCase = true;
-                        Passowrdlable.TextColor = Color.Green;
+                        PasswordLable.TextColor = Color.Green;
                         ConifirmPasswordLyout.IsVisible = true;
                         passwordLyout.IsVisible = false;
                         sonraki = "Button";
                     }
                     else
                     {
-                        Passowrdlable.Text = "كلمة المررو يجب ان تكون اطول من 6 احرف";
-                        Passowrdlable.TextColor = Color.Red;
+                        PasswordLable.Text = "كلمة المررو يجب ان تكون اطول من 6 احرف";
+                        PasswordLable.TextColor = Color.Red;
                         PaswordCase = false;
                     }
                 }
                 else
                 {
-                    Passowrdlable.Text = "كلمة المررو يجب ان تكون اطول من 6 احرف";
-                    Passowrdlable.TextColor = Color.Red;
+                    PasswordLable.Text = "كلمة المررو يجب ان تكون اطول من 6 احرف";
+                    PasswordLable.TextColor = Color.Red;
                     PaswordCase = false;
                 }
             }

@@ -69,7 +69,7 @@ namespace App1.Views
                 if (Tam == true)
                 {
 
-                    GetSeracshData();
+                    GetSearchData();
                     JobsOrijinal = null;
                 }
 
@@ -79,7 +79,7 @@ namespace App1.Views
 
         }
 
-        public async void GetSeracshData()
+        public async void GetSearchData()
         {
             myList.IsRefreshing = true;
             var searchkey = Searchbar.Text;
@@ -174,7 +174,7 @@ namespace App1.Views
                 {
                     Items.Clear();
                     myList.FlowItemsSource = Items.ToList();
-                    GetSeracshData();
+                    GetSearchData();
                 }
 
             }

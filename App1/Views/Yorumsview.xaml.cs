@@ -24,7 +24,7 @@ namespace App1.Views
                 IsBusy = true;
 
                 var comments = await serviceManager.GetJobsByComment(accessToken);
-                lstStudentss.BindingContext = comments;
+                lstYorums.BindingContext = comments;
             }
             catch (Exception p)
             {
@@ -36,7 +36,7 @@ namespace App1.Views
             }
         }
 
-        private async void LstStudentss_ItemTapped(object sender, ItemTappedEventArgs e)
+        private async void LstYorums_ItemTapped(object sender, ItemTappedEventArgs e)
         {
             try
             {
