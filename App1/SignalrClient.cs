@@ -76,10 +76,8 @@ namespace App1
            
             ChatHubProxy.On<User, string>("Broadcastmessage", (from, message) =>
             {
-                // Only the sender's Name and the message text go to OnMessageReceivedFromuser. The
-                // Id is copied but not passed on.
-                User f = new User {Name = from.Name, Id = from.Id};
-                OnMessageReceivedFromuser?.Invoke(f.Name, message);
+                // Only the sender's Name and the message text go to OnMessageReceivedFromuser.
+                OnMessageReceivedFromuser?.Invoke(from.Name, message);
 
             });
 
@@ -88,8 +86,7 @@ namespace App1
 
         public void Deneme()
         {
-            string zart = "ali";
-            ChatHubProxy.Invoke("Deneme", zart );
+            ChatHubProxy.Invoke("Deneme", "ali");
         }
      
         /// <summary>
@@ -104,7 +101,7 @@ namespace App1
                await ChatHubProxy.Invoke("SendMessage", Sender, Taker, message);
                 
             }
-            catch (Exception e)
+            catch
             {
                 await Terminate();
                 await Connect(MyUsername);

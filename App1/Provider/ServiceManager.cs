@@ -56,10 +56,8 @@ namespace App1.Provider
             }
             return JsonConvert.DeserializeObject<IEnumerable<Jobs>>(data);
         }
-        public async Task<IEnumerable<Jobs>> GetJobsByUser(string accessToken,int Takers)
+        public async Task<IEnumerable<Jobs>> GetJobsByUser(string accessToken,int id)
         {
-            int id = Takers;
-
             HttpClient Client = await GetClient();
             Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", accessToken);
             string url = Url + $"api/JobsFind/GetJobsByUser/"+ id;
@@ -74,7 +72,7 @@ namespace App1.Provider
         {
             var client = new HttpClient();
              // *** kullancının üye giriş bilgilerini alıyoruz
-            HttpContent RegisterBindingModel = new StringContent(JsonConvert.SerializeObject(new RegisterBindingModel
+            HttpContent content = new StringContent(JsonConvert.SerializeObject(new RegisterBindingModel
             {
                 UserPhoto = Helpers.Settings.UserPhoto,
                 UserType = "مشارك",
@@ -84,9 +82,9 @@ namespace App1.Provider
                 // *** kulanıcının Onay şifrsi
                 ConfirmPassword = conifirmPassword
             })); // username şifre email ***
-            RegisterBindingModel.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+            content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
             //*** Register web sienin dizinimize yolluyoruz
-            HttpResponseMessage  response =await  client.PostAsync(Url + "api/Account/Register",RegisterBindingModel);
+            HttpResponseMessage  response =await  client.PostAsync(Url + "api/Account/Register",content);
             return response.IsSuccessStatusCode;
      
         }
@@ -128,7 +126,7 @@ namespace App1.Provider
                 {
                     Settings.LoginCase = false;
                     string paswe = Helpers.Settings.Password;
-                    string user = Helpers.Settings.Username.ToString();
+                    string user = Helpers.Settings.Username;
                     if (!string.IsNullOrEmpty(user) && !string.IsNullOrEmpty(paswe))
                     {
                         string accesstoken = await LoginAsync(user, paswe);
@@ -210,9 +208,8 @@ namespace App1.Provider
             {
                 result = await httpClient.GetStringAsync(Url + ("api/JobsFind/GetCategorys"));
             }
-            catch(Exception a)
+            catch(Exception)
             {
-                a.ToString();
                 throw;
             }
             return JsonConvert.DeserializeObject<IEnumerable<MyCategoriesName>>(result);
@@ -271,11 +268,10 @@ namespace App1.Provider
             {
                 HttpResponseMessage response = await Client.PostAsync(url, new StringContent(JsonConvert.SerializeObject(Add), Encoding.UTF8, "application/json"));
                 var content = await response.Content.ReadAsStringAsync();
-                var ch = JsonConvert.DeserializeObject<string>(content);
+                JsonConvert.DeserializeObject<string>(content);
             }
-            catch (Exception a)
+            catch (Exception)
             {
-                a.ToString();
                 return false;
             }
             return true;
@@ -306,12 +302,10 @@ namespace App1.Provider
             {
                 HttpResponseMessage response = await Client.PostAsync(Url + $"api/JobsFind/AddFavorityJobs", new StringContent(JsonConvert.SerializeObject(model), Encoding.UTF8, "application/json"));
                 var content = await response.Content.ReadAsStringAsync();
-                var a = JsonConvert.DeserializeObject<string>(content);
-                result = a;
+                result = JsonConvert.DeserializeObject<string>(content);
             }
-            catch (Exception c)
+            catch (Exception)
             {
-                c.ToString();
             }
             return result ?? "";
         }
@@ -327,25 +321,24 @@ namespace App1.Provider
         // *** sohbet ederken tüm kulanıcı isimlerini alıyoruzy diyalog olayında html
         public async Task<IEnumerable<AllUsersNames>> GetAllUsersNames()
         {
-            IEnumerable<AllUsersNames> Cilent = null;
+            IEnumerable<AllUsersNames> names = null;
             var httpClient = await GetClient();
             try
             {
                 var json = await httpClient.GetStringAsync(Url + ("api/JobsFind/GetAllUsersNames")); // web servisine gönderid
-                Cilent = JsonConvert.DeserializeObject<IEnumerable<AllUsersNames>>(json);
+                names = JsonConvert.DeserializeObject<IEnumerable<AllUsersNames>>(json);
             }
             catch
             {
             }
-            return Cilent;
+            return names;
         }
         public async Task<string> Profileimage(Filtre model, string accessToken)
         {
             HttpClient Client = await GetClient();
             Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", accessToken);
             var response = await Client.PostAsync(Url + $"api/Profile/Profileimage", new StringContent(JsonConvert.SerializeObject(model), Encoding.UTF8, "application/json"));
-            string url = JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
-            return url;
+            return JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
         }
     }
 
