@@ -39,8 +39,7 @@ namespace App1.Views
             try
             {
                 IsBusy = true;
-                var allProducts = await serviceManager.GetCategorys();
-                AllCategorys = allProducts.ToArray();
+                AllCategorys = (await serviceManager.GetCategorys()).ToArray();
                 foreach (var item in AllCategorys)
                 {
                     Categorypickar.Items.Add(item.CategoryName);
@@ -194,7 +193,7 @@ namespace App1.Views
             {
 
                 IsBusy = true;
-                Jobs myuser = new Jobs
+                Jobs job = new Jobs
                 {
                     JobTitle = txttitle.Text,
                     JobContent = txtdiscrep.Text,
@@ -207,9 +206,8 @@ namespace App1.Views
                     CategoryId = Convert.ToInt16(Settings.Category),
                     JobImage = Settings.JobPhoto
             };
-                ServiceManager manager = new ServiceManager();
 
-                var result = await manager.AddJobs(myuser, accessToken);
+                var result = await serviceManager.AddJobs(job, accessToken);
 
 
                 if (result == "Ok")

@@ -77,8 +77,7 @@ namespace App1.Views
                 }
                 if (result.Length > 5)
                 {
-                    var modelss = result[result.Length - 1];
-                    Chatdatalist.ScrollTo(modelss, ScrollToPosition.End, true);
+                    Chatdatalist.ScrollTo(result[result.Length - 1], ScrollToPosition.End, true);
                 }
                 IsBusy = false;
             }
@@ -135,7 +134,7 @@ namespace App1.Views
                 var message = messagetxt.Text;
                 var userName = Settings.Username;
                 var result = await Client.SendMessage(message, userName, Taker);
-                if (result.ToString() == "NO")
+                if (result == "NO")
                 {
                     DisplayAlert("خطأ", "حصل خطأ غير متوقع يرجى المحاولة مرة اخرى ", "تمام");
                 }

@@ -46,8 +46,8 @@ namespace App1.Views
         {
             try
             {
-                var name = e.Item as ChatUsers;
-                Navigation.PushAsync(new ChatMessagePage(name.MyUsersForme));
+                var chatUser = e.Item as ChatUsers;
+                Navigation.PushAsync(new ChatMessagePage(chatUser.MyUsersForme));
             }
             catch { }   
         }

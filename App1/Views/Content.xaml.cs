@@ -82,9 +82,8 @@ namespace App1.Views
                        
                     }
 
-                    catch (Exception ex)
+                    catch
                     {
-                        string ss = ex.ToString();
                     }
                 }
                 else

@@ -24,8 +24,7 @@ namespace App1.Views
             try
             {
                 this.IsBusy = true;
-                var Doviz = await Myservice.GetDovizPrice();                
-                BindingContext = Doviz;
+                BindingContext = await Myservice.GetDovizPrice();
             }
             catch
             {

@@ -48,23 +48,23 @@ namespace App1.Views
 			try
 			{
 				IsBusy = true;
-				var Json = await serviceManager.GetJobsByUser(accessToken, Takers);
-				JobsOrijinal = Json;
-				var Count = Json.ToArray().Length;
+				var result = await serviceManager.GetJobsByUser(accessToken, Takers);
+				JobsOrijinal = result;
+				var Count = result.ToArray().Length;
 
 				if (Count > 0)
 				{
 					if (Count == 1)
 					{
-						if ((Json.ToArray())[0].JobTitle == "Finish")
+						if ((result.ToArray())[0].JobTitle == "Finish")
 						{
 							UserDialogs.Instance.ShowError("لم يتم العثور على اي منشورات سابقة من قبلكم ", 3500);
 						}
 						else
 						{
-							if (Json != null)
+							if (result != null)
 							{
-								foreach (var jobs in Json)
+								foreach (var jobs in result)
 								{
 									Items.Add(jobs);
 								}
@@ -73,7 +73,7 @@ namespace App1.Views
 							myList.FlowItemsSource = Items.ToList();
 							Takers += 15;
 
-							if (Json.ToArray().Length < 15)
+							if (result.ToArray().Length < 15)
 							{
 								NoFinish = true;
 							}
@@ -82,9 +82,9 @@ namespace App1.Views
 
 					if (Count > 1)
 					{
-						if (Json != null)
+						if (result != null)
 						{
-							foreach (var jobs in Json)
+							foreach (var jobs in result)
 							{
 								Items.Add(jobs);
 							}
@@ -93,7 +93,7 @@ namespace App1.Views
 						myList.FlowItemsSource = Items.ToList();
 						Takers += 15;
 
-						if (Json.ToArray().Length < 15)
+						if (result.ToArray().Length < 15)
 						{
 							NoFinish = true;
 						}
@@ -129,7 +129,7 @@ namespace App1.Views
 					{
 						foreach (var row in item)
 						{
-							if (row.Id == ((Jobs)list[list.Length - 1]).Id)
+							if (row.Id == list[list.Length - 1].Id)
 							{
 								hasNewItems = true;
 							}
@@ -147,8 +147,8 @@ namespace App1.Views
 
 		async void FlowListView_OnFlowItemTapped (object sender, ItemTappedEventArgs e)
 		{
-			var selectedEmployee = e.Item as Jobs;
-			await Navigation.PushAsync(new JobsDetailpage(selectedEmployee));
+			var selectedJob = e.Item as Jobs;
+			await Navigation.PushAsync(new JobsDetailpage(selectedJob));
 		}
 	}
 }

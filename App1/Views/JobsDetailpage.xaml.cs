@@ -30,10 +30,10 @@ namespace App1.Views
                 string SetData = "";
 
                 DateTime PostTime = Convert.ToDateTime(Job.Tarih);
-                var Farkiki = DateTime.Now - PostTime;
-                if (Farkiki.TotalDays > 30)
+                var Elapsed = DateTime.Now - PostTime;
+                if (Elapsed.TotalDays > 30)
                 {
-                    switch ((int)Farkiki.TotalDays / 30)
+                    switch ((int)Elapsed.TotalDays / 30)
                     {
                         case 1: SetData = " قبل شهر"; break;
                         case 2: SetData = " قبل شهرين"; break;
@@ -45,9 +45,9 @@ namespace App1.Views
                         default: SetData = Job.Tarih.ToString(); break;
                     }
                 }
-                else if (Farkiki.TotalHours > 24)
+                else if (Elapsed.TotalHours > 24)
                 {
-                    var days = (int)Farkiki.TotalDays;
+                    var days = (int)Elapsed.TotalDays;
                     if (days <= 7)
                         switch (days)
                         {
@@ -69,7 +69,7 @@ namespace App1.Views
                 }
                 else
                 {
-                    var Hour = ((int)Farkiki.TotalHours);
+                    var Hour = ((int)Elapsed.TotalHours);
                     if (Hour > 0)
                     {
                         switch (Hour)
@@ -86,7 +86,7 @@ namespace App1.Views
                     }
                     else
                     {
-                        var Minutes = Farkiki.Minutes;
+                        var Minutes = Elapsed.Minutes;
                         SetData = " قبل " + Minutes + " دقيقة ";
                     }
                 }
@@ -95,7 +95,7 @@ namespace App1.Views
                 InitializeComponent();
                 lblname.Text = Job.JobTitle;
                 lblfoto.Source = Job.JobImage;
-                lbldate.Text = SetData.ToString();
+                lbldate.Text = SetData;
                 lblDescription.Text = Job.JobContent;
                 lblfiyat.Text = Job.Jobfiyat;
                 lbliletisim.Text = Job.Jobiletisim;
@@ -151,7 +151,6 @@ namespace App1.Views
         {
             if (CrossConnectivity.Current.IsConnected)
             {
-                var accessToken = Settings.AccessToken;
                 var loading = new LoadingPage();
                 try
                 {
@@ -188,8 +187,7 @@ namespace App1.Views
         {
             if (!Settings.LoginCase)
             {
-                var accessToken = Settings.AccessToken;
-                return await serviceManager.GetUserid(accessToken);
+                return await serviceManager.GetUserid(Settings.AccessToken);
             }
             else
                 return Settings.UserId;
@@ -232,17 +230,17 @@ namespace App1.Views
                     IsBusy = true;
                     try
                     {
-                        var Chektt = await Kontrolet();
-                        if (Chektt)
+                        var CheckLogin = await Kontrolet();
+                        if (CheckLogin)
                         {
-                            var TakerNAme = await serviceManager.GetUserName(UserId);
+                            var TakerName = await serviceManager.GetUserName(UserId);
                             var model = new ChatAddToMyChat();
                             model.Sender = Settings.Username;
-                            model.Taker = TakerNAme;
+                            model.Taker = TakerName;
                             var Result = await serviceManager.AddToMyChat(model);
                             if (Result)
                             {
-                                await Navigation.PushAsync(new ChatMessagePage(TakerNAme.ToString()));
+                                await Navigation.PushAsync(new ChatMessagePage(TakerName));
                             }
                         }
                     }
@@ -279,8 +277,8 @@ namespace App1.Views
                     IsBusy = true;
                     try
                     {
-                        var Chektt = await Kontrolet();
-                        if (Chektt)
+                        var CheckLogin = await Kontrolet();
+                        if (CheckLogin)
                         {
                             var ControlAdd = await serviceManager.AddFavorityJobs(model, Settings.AccessToken);
                             if (ControlAdd == "Ok")
@@ -312,23 +310,23 @@ namespace App1.Views
 
         private void Arama_Tapped(object sender, EventArgs e)
         {
-            string[] Islem4 = Regex.Split(iletisim, @"\D+").Where(x => x != "").ToArray();
+            string[] Numbers = Regex.Split(iletisim, @"\D+").Where(x => x != "").ToArray();
             try
             {
-                if (Islem4 != null)
+                if (Numbers != null)
                 {
-                    var changinnumber = Islem4[0].Replace("٠", "0");
-                    changinnumber = changinnumber.Replace("١", "1");
-                    changinnumber = changinnumber.Replace("٢", "2");
-                    changinnumber = changinnumber.Replace("٣", "3");
-                    changinnumber = changinnumber.Replace("٤", "4");
-                    changinnumber = changinnumber.Replace("٥", "5");
-                    changinnumber = changinnumber.Replace("٦", "6");
-                    changinnumber = changinnumber.Replace("٧", "7");
-                    changinnumber = changinnumber.Replace("٨", "8");
-                    changinnumber = changinnumber.Replace("٩", "9");
+                    var number = Numbers[0].Replace("٠", "0");
+                    number = number.Replace("١", "1");
+                    number = number.Replace("٢", "2");
+                    number = number.Replace("٣", "3");
+                    number = number.Replace("٤", "4");
+                    number = number.Replace("٥", "5");
+                    number = number.Replace("٦", "6");
+                    number = number.Replace("٧", "7");
+                    number = number.Replace("٨", "8");
+                    number = number.Replace("٩", "9");
 
-                    Device.OpenUri(new Uri("tel:" + changinnumber));
+                    Device.OpenUri(new Uri("tel:" + number));
                 }
             }
             catch

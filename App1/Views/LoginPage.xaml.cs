@@ -18,15 +18,15 @@ namespace App1.Views
             UserNameLogin.Text = Helpers.Settings.Username;
             PasswordLogin.Text = Helpers.Settings.Password;
 
-            MessagingCenter.Subscribe<string>(this, "LoginError", (expense) =>
+            MessagingCenter.Subscribe<string>(this, "LoginError", (message) =>
             {
-                if (expense == "Ok")
+                if (message == "Ok")
                 {
 
                     IsBusy = false;
                 }
             });
-            MessagingCenter.Subscribe<string>(this, "LoginError", (expense) =>
+            MessagingCenter.Subscribe<string>(this, "LoginError", (message) =>
             {
             });
         }
@@ -49,14 +49,14 @@ namespace App1.Views
                     var Username = UserNameLogin.Text;
                     var Password = PasswordLogin.Text;
 
-                    var isSuccessfull = await serviceManager.LoginAsync(Username, Password);
-                    if (isSuccessfull == null)
+                    var accessToken = await serviceManager.LoginAsync(Username, Password);
+                    if (accessToken == null)
                     {
                         await DisplayAlert("خطأ", "كلمة المرور او اسم المستخدم غير صحيح", "تمام");
                     }
                     else
                     {
-                        Helpers.Settings.AccessToken = isSuccessfull;
+                        Helpers.Settings.AccessToken = accessToken;
                         Helpers.Settings.Username = Username;
                         Helpers.Settings.Password = Password;
                         UserDialogs.Instance.ShowSuccess("تم تسجيل الدخول بنجاح", 3500);

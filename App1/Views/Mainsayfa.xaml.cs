@@ -46,13 +46,13 @@ namespace App1.Views
           
          LoadData();
 
-            MessagingCenter.Subscribe<string>(this,"LoadData",(expense) => {
+            MessagingCenter.Subscribe<string>(this,"LoadData",(message) => {
                 Takers = 0;
                 Items.Clear();
                 NoFinish = false;
                 LoadJobs();
             });
-            MessagingCenter.Subscribe<string>(this, "OpenChat", (expense) => {
+            MessagingCenter.Subscribe<string>(this, "OpenChat", (message) => {
                 Navigation.PushAsync(new ChatUsersPage());
             });
             myList.FlowUseAbsoluteLayoutInternally = true;
@@ -253,7 +253,6 @@ namespace App1.Views
             try
             {
                 var Job= e.Item as Jobs;
-                var MainCategorya = MainCategorys?.Where(x => x.Id == Job.CategoryId).FirstOrDefault();
 
 
                 await Navigation.PushAsync(new JobsDetailpage(Job));
@@ -375,7 +374,7 @@ namespace App1.Views
                     {
                         var Job = JobsFiltre.ToArray();
                         var fil = false;
-                        if ((dynamic)e.Item != null)
+                        if (e.Item != null)
                         {
                             foreach (var item in (dynamic)e.Item)
                             {
@@ -404,7 +403,7 @@ namespace App1.Views
                     {
                         var Job = JobsOrijinal.ToArray();
                         var data = false;
-                        if ((dynamic)e.Item != null)
+                        if (e.Item != null)
                         {
                             foreach (var item in (dynamic)e.Item)
                             {

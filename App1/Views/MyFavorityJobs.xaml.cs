@@ -22,10 +22,10 @@ namespace App1.Views
         private bool NoFinish;
         private IEnumerable<Jobs> JobsOrijinal;
         private string userid;
-        public MyFavorityJobs(string Result)
+        public MyFavorityJobs(string Userid)
         {
             InitializeComponent();
-            userid = Result;
+            userid = Userid;
             LoadData();
             BindingContext = Items;
 
@@ -41,7 +41,7 @@ namespace App1.Views
         }
         public async void GetSearchData()
         {
-            var jobsa = new Filtre
+            var filtre = new Filtre
             {
                 Sehir = userid,
                 Place = Takers,
@@ -49,7 +49,7 @@ namespace App1.Views
             try
             {
                 myList.IsRefreshing = true;
-                collection = await serviceManager.GetFavorityJobs(jobsa);
+                collection = await serviceManager.GetFavorityJobs(filtre);
                 var length = collection.ToArray().Length;
                 if (length > 0)
                 {
@@ -159,22 +159,22 @@ namespace App1.Views
         {
                 if (JobsOrijinal != null)
                 {
-                    var quit = JobsOrijinal.ToArray();
-                    bool IfEarly = false;
+                    var list = JobsOrijinal.ToArray();
+                    bool hasNewItems = false;
                     dynamic item = e.Item;
                     if (item != null)
                     {
 
                         foreach (var a in item)
                         {
-                            var jobs = quit[quit.Length - 1];
-                            if (a.Id == jobs.Id)
+                            var lastJob = list[list.Length - 1];
+                            if (a.Id == lastJob.Id)
                             {
-                                IfEarly = true;
+                                hasNewItems = true;
 
                             }
                         }
-                        if (IfEarly == true)
+                        if (hasNewItems == true)
                         {
                             GetSearchData();
                             JobsOrijinal = null;

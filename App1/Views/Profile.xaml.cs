@@ -16,14 +16,13 @@ namespace App1.Views
     {
         private string Userid;
         private ServiceManager serviceManager = new ServiceManager();
-        private ServiceManager service = new ServiceManager();
         private MediaFile _mediaFile;
-        public Profile(string Result)
+        public Profile(string userid)
         {
             InitializeComponent();
-            if (Result != null)
+            if (userid != null)
             {
-                Userid = Result;
+                Userid = userid;
             }
             LoadData();
         }
@@ -49,13 +48,12 @@ namespace App1.Views
                     }
                     return;
                 }
-                string token = Settings.AccessToken;
-                Models.Profile yorum = await service.GetUser(token);
-                lblfoto.Source = yorum.UserPhoto;
-                lblname.Text = yorum.UserName;
-                lblemail.Text = yorum.Email;
+                Models.Profile profile = await serviceManager.GetUser(Settings.AccessToken);
+                lblfoto.Source = profile.UserPhoto;
+                lblname.Text = profile.UserName;
+                lblemail.Text = profile.Email;
             }
-            catch (Exception EX) { await DisplayAlert("خطأ", "حصل خطأ غير متوقع الرجاء تسجيل الدخول والمحاولة من جديد", "تمام"); }
+            catch { await DisplayAlert("خطأ", "حصل خطأ غير متوقع الرجاء تسجيل الدخول والمحاولة من جديد", "تمام"); }
             finally { IsBusy = false; }
         }
         private async void Button_Clicked(object sender, EventArgs e)
@@ -112,7 +110,7 @@ namespace App1.Views
                 }
                 UserDialogs.Instance.ShowError("حصل خطأ غير متوقع", 3500);
             }
-            catch (Exception EX) { await DisplayAlert("خطأ", "حصل خطأ غير متوقع", "تمام"); }
+            catch { await DisplayAlert("خطأ", "حصل خطأ غير متوقع", "تمام"); }
             finally { IsBusy = false; }
         }
 

@@ -43,7 +43,7 @@ namespace App1.Views
             try
             {
                 IsBusy = true;
-                var PostData = await serviceManager.GetAllUsersNames();
+                var allUsersNames = await serviceManager.GetAllUsersNames();
                 passwordLyout.IsVisible = false;
 
                 EmailLyout.IsVisible = false;
@@ -52,7 +52,7 @@ namespace App1.Views
 
                 Button.IsVisible = false;
 
-                UsersList = PostData.ToList();
+                UsersList = allUsersNames.ToList();
             }
             catch
             {
@@ -198,7 +198,7 @@ namespace App1.Views
         {
             try
             {
-                MailAddress m = new MailAddress(Email);
+                new MailAddress(Email);
                 return true;
             }
             catch (System.FormatException)

@@ -17,7 +17,7 @@ namespace App1.Views
         public IEnumerable<Jobs> collection ;
         private readonly ServiceManager serviceManager = new ServiceManager();
         private IList<Jobs> Items = new System.Collections.ObjectModel.ObservableCollection<Jobs>();
-        private int Timer;
+        private int Takers;
         private IEnumerable<Jobs> JobsOrijinal;
         private bool NoFinish;
         public Searchpage ()
@@ -25,7 +25,6 @@ namespace App1.Views
 			InitializeComponent ();
             SearchLable.IsVisible = false;
 
-            var C = new Jobs();
            
             myList.FlowUseAbsoluteLayoutInternally = true;
             myList.FlowColumnCount = 2;
@@ -35,8 +34,8 @@ namespace App1.Views
 
         private async void FlowListView_OnFlowItemTapped(object sender, ItemTappedEventArgs e)
         {
-            var allitems = e.Item as Jobs;
-            await Navigation.PushAsync(new JobsDetailpage(allitems));
+            var job = e.Item as Jobs;
+            await Navigation.PushAsync(new JobsDetailpage(job));
 
         }
 
@@ -49,24 +48,24 @@ namespace App1.Views
         {
             if (NoFinish == false && JobsOrijinal != null)
             {
-                var JobsOrijinaltText = JobsOrijinal.ToArray();
-                bool Tam = false;
+                var list = JobsOrijinal.ToArray();
+                bool hasNewItems = false;
                 dynamic appearingRow = e.Item;
                 if (appearingRow != null)
                 {
                     foreach (var item in appearingRow)
                     {
-                        var number = JobsOrijinaltText[JobsOrijinaltText.Length - 1];
+                        var lastJob = list[list.Length - 1];
 
-                        if (item.Id == number.Id)
+                        if (item.Id == lastJob.Id)
                         {
-                            Tam = true;
+                            hasNewItems = true;
                         }
 
                     }
                 }
 
-                if (Tam == true)
+                if (hasNewItems == true)
                 {
 
                     GetSearchData();
@@ -85,7 +84,7 @@ namespace App1.Views
             var searchkey = Searchbar.Text;
             var searchfilter = new Filtre();
             searchfilter.Sehir = searchkey;
-            searchfilter.Place = Timer;
+            searchfilter.Place = Takers;
 
             try
             {
@@ -115,7 +114,7 @@ namespace App1.Views
                             }
 
                             myList.FlowItemsSource = Items.ToList();
-                            Timer = Timer + 15;
+                            Takers = Takers + 15;
                             if (counter < 15)
                                 NoFinish = true;
                         }
@@ -136,7 +135,7 @@ namespace App1.Views
 
 
                         myList.FlowItemsSource = Items.ToList();
-                        Timer = Timer + 15;
+                        Takers = Takers + 15;
                         if (counter < 15)
                             NoFinish = true;
                     }
@@ -164,7 +163,7 @@ namespace App1.Views
         }
         private async void Searchbar_TextChanged(object sender, TextChangedEventArgs e)
         {
-            Timer = 0;
+            Takers = 0;
 
             try
             {
@@ -178,9 +177,8 @@ namespace App1.Views
                 }
 
             }
-            catch(Exception X)
+            catch
             {
-               X.ToString();
                UserDialogs.Instance.ShowError("حصل خطأ غير متوقع",3500);
                 
             }

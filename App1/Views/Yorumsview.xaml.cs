@@ -41,9 +41,8 @@ namespace App1.Views
             try
             {
                 IsBusy = true;
-                var dname = e.Item as Yorums;
-                var job = dname.JobId;
-                var result = await serviceManager.Jobdetail(job);
+                var yorum = e.Item as Yorums;
+                var result = await serviceManager.Jobdetail(yorum.JobId);
                 await Navigation.PushAsync(new JobsDetailpage(result));
             }
             catch 
