@@ -42,18 +42,10 @@ namespace App1.Provider
         // *** Post tablosındaki tüm bilgileri getirmek için kullanıyoruz.web ile bağlantı ile alıyoruz.
         public async Task<IEnumerable<Jobs>> GetAll( int id)
         {
-            string data = "";
             HttpClient Client = await GetClient();
             string url = Url + $"api/JobsFind/Get/" + id ;
-            try
-            {
-                HttpResponseMessage response = await Client.PostAsync(url, new StringContent(JsonConvert.SerializeObject(id), Encoding.UTF8, "application/json"));
-                data = await response.Content.ReadAsStringAsync();
-            }
-            catch(Exception)
-            {
-                throw;
-            }
+            HttpResponseMessage response = await Client.PostAsync(url, new StringContent(JsonConvert.SerializeObject(id), Encoding.UTF8, "application/json"));
+            string data = await response.Content.ReadAsStringAsync();
             return JsonConvert.DeserializeObject<IEnumerable<Jobs>>(data);
         }
         public async Task<IEnumerable<Jobs>> GetJobsByUser(string accessToken,int id)
@@ -202,16 +194,8 @@ namespace App1.Provider
         // *** category verilerini web den alıyoruz
         public async Task<IEnumerable<MyCategoriesName>> GetCategorys()
         {
-            var result = "";
             var httpClient = await GetClient();
-            try
-            {
-                result = await httpClient.GetStringAsync(Url + ("api/JobsFind/GetCategorys"));
-            }
-            catch(Exception)
-            {
-                throw;
-            }
+            var result = await httpClient.GetStringAsync(Url + ("api/JobsFind/GetCategorys"));
             return JsonConvert.DeserializeObject<IEnumerable<MyCategoriesName>>(result);
         }
         public async Task<IEnumerable<Yorums>> GetYorums(int id)
